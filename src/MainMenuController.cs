@@ -94,4 +94,14 @@ public partial class MainMenuController : MonoBehaviour
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuProhibit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
+
+	private static readonly IntPtr NativeFieldInfoPtr__mainMenuPermit;
+
+	private static readonly IntPtr NativeFieldInfoPtr__mainMenuProhibit;
+
+	private static readonly IntPtr NativeMethodInfoPtr_Awake_Private_Void_0;
+
+	private static readonly IntPtr NativeMethodInfoPtr_OnDestroy_Private_Void_0;
+
+	private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
 }

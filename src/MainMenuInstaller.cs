@@ -115,4 +115,16 @@ public partial class MainMenuInstaller : MonoInstaller
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemMenuEntry)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
+
+	private static readonly IntPtr NativeFieldInfoPtr_itemView;
+
+	private static readonly IntPtr NativeFieldInfoPtr_settingsView;
+
+	private static readonly IntPtr NativeFieldInfoPtr_settingsButtonGroup;
+
+	private static readonly IntPtr NativeFieldInfoPtr_itemMenuEntry;
+
+	private static readonly IntPtr NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0;
+
+	private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
 }

@@ -90,4 +90,14 @@ public partial class ProhibitOpenMainMenu : Service
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuPermit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
+
+	private static readonly IntPtr NativeFieldInfoPtr__mainMenuProhibit;
+
+	private static readonly IntPtr NativeFieldInfoPtr__mainMenuPermit;
+
+	private static readonly IntPtr NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0;
+
+	private static readonly IntPtr NativeMethodInfoPtr_OnEnd_Protected_Virtual_Void_0;
+
+	private static readonly IntPtr NativeMethodInfoPtr__ctor_Public_Void_0;
 }
