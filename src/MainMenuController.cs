@@ -1,7 +1,4 @@
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.Runtime;
 using ST.MainMenu.Domain;
 using System;
 using UnityEngine;

@@ -1,8 +1,5 @@
 using Doozy.Engine.UI;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.Runtime;
 using ST.Items.ApplicationBusinessRules;
 using ST.UI.Components;
 using System;
