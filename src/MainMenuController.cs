@@ -12,21 +12,21 @@ public partial class MainMenuController : MonoBehaviour
 		// The returned pointer is discarded. The call only makes a null wrapper fail before any
 		// native call is made.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
+		IntPtr nativeException = default(IntPtr);
 		// Awake is called through its fixed method info, not resolved against the runtime class. A
-		// native exception is reported through intPtr instead of unwinding.
-		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		// Rethrows a native exception as a managed one. A zero intPtr means the call finished
-		// normally.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		// native exception is reported through nativeException instead of unwinding.
+		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr_Awake_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		// Rethrows a native exception as a managed one. A zero nativeException means the call
+		// finished normally.
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	public unsafe void OnDestroy()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr_OnDestroy_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr nativeException = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr_OnDestroy_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	/// <summary>
@@ -36,9 +36,9 @@ public partial class MainMenuController : MonoBehaviour
 	public unsafe MainMenuController()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MainMenuController>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr nativeException = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(MainMenuController.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	static MainMenuController()
@@ -66,15 +66,15 @@ public partial class MainMenuController : MonoBehaviour
 			// Adds the field's offset to the object's address. Zero there is a null reference, so
 			// null is returned. Each non-null read builds a new wrapper, so compare pointers, not
 			// wrapper references.
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuPermit));
-			return (intPtr == 0) ? null : new IMainMenuPermit(intPtr);
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuPermit));
+			return (pointer == 0) ? null : new IMainMenuPermit(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The store goes through the GC write barrier so the collector sees the new reference.
 			// A null value writes zero and clears the field.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuPermit)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuPermit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -82,13 +82,13 @@ public partial class MainMenuController : MonoBehaviour
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuProhibit));
-			return (intPtr == 0) ? null : new IMainMenuProhibit(intPtr);
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuProhibit));
+			return (pointer == 0) ? null : new IMainMenuProhibit(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuProhibit)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuController.NativeFieldInfoPtr__mainMenuProhibit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 

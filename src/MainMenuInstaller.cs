@@ -12,21 +12,21 @@ public partial class MainMenuInstaller : MonoInstaller
 	public unsafe override void InstallBindings()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
+		IntPtr nativeException = default(IntPtr);
 		// InstallBindings is resolved against the object's runtime class, so an override further
 		// down the native hierarchy runs instead of this entry.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), MainMenuInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), MainMenuInstaller.NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
 		// Turns a native exception raised while binding into a managed exception here.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	public unsafe MainMenuInstaller()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<MainMenuInstaller>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
+		IntPtr nativeException = default(IntPtr);
 		// Runs the native constructor on the object that il2cpp_object_new has just allocated.
-		IL2CPP.il2cpp_runtime_invoke(MainMenuInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(MainMenuInstaller.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	static MainMenuInstaller()
@@ -55,17 +55,17 @@ public partial class MainMenuInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemView));
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemView));
 			// A zero pointer gives null rather than a wrapper around nothing. The wrapper is
 			// always built as UIView, the field's declared type.
-			return (intPtr == 0) ? null : new UIView(intPtr);
+			return (pointer == 0) ? null : new UIView(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The write barrier is needed so the GC tracks the stored view. Passing null clears
 			// the field.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemView)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemView)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -73,13 +73,13 @@ public partial class MainMenuInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsView));
-			return (intPtr == 0) ? null : new UIView(intPtr);
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsView));
+			return (pointer == 0) ? null : new UIView(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsView)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsView)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -87,15 +87,15 @@ public partial class MainMenuInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsButtonGroup));
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsButtonGroup));
 			// Every read that finds a value returns a new SettingsButtonGroup wrapper over the
 			// same native object.
-			return (intPtr == 0) ? null : new SettingsButtonGroup(intPtr);
+			return (pointer == 0) ? null : new SettingsButtonGroup(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsButtonGroup)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_settingsButtonGroup)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -103,13 +103,13 @@ public partial class MainMenuInstaller : MonoInstaller
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemMenuEntry));
-			return (intPtr == 0) ? null : new ItemMenuEntry(intPtr);
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemMenuEntry));
+			return (pointer == 0) ? null : new ItemMenuEntry(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemMenuEntry)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(MainMenuInstaller.NativeFieldInfoPtr_itemMenuEntry)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 

@@ -10,22 +10,22 @@ public partial class ProhibitOpenMainMenu : Service
 	public unsafe override void OnStart()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
+		IntPtr nativeException = default(IntPtr);
 		// OnStart is resolved against the object's runtime class, so any native override of this
 		// behaviour-tree hook is the one that runs.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ProhibitOpenMainMenu.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ProhibitOpenMainMenu.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
 		// A native exception from OnStart is rethrown here as a managed exception.
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	public unsafe override void OnEnd()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr intPtr = default(IntPtr);
+		IntPtr nativeException = default(IntPtr);
 		// OnEnd is dispatched the same way as OnStart, so an override on the runtime class takes
 		// part.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ProhibitOpenMainMenu.NativeMethodInfoPtr_OnEnd_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), ProhibitOpenMainMenu.NativeMethodInfoPtr_OnEnd_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	/// <summary>
@@ -35,9 +35,9 @@ public partial class ProhibitOpenMainMenu : Service
 	public unsafe ProhibitOpenMainMenu()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ProhibitOpenMainMenu>.NativeClassPtr))
 	{
-		IntPtr intPtr = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(ProhibitOpenMainMenu.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr nativeException = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(ProhibitOpenMainMenu.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref nativeException);
+		Il2CppException.RaiseExceptionIfNecessary(nativeException);
 	}
 
 	static ProhibitOpenMainMenu()
@@ -62,15 +62,15 @@ public partial class ProhibitOpenMainMenu : Service
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuProhibit));
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuProhibit));
 			// Zero means the field holds no reference, so null is returned.
-			return (intPtr == 0) ? null : new IMainMenuProhibit(intPtr);
+			return (pointer == 0) ? null : new IMainMenuProhibit(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Writes through the GC write barrier. A null value stores zero.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuProhibit)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuProhibit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
@@ -78,13 +78,13 @@ public partial class ProhibitOpenMainMenu : Service
 	{
 		get
 		{
-			IntPtr intPtr = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuPermit));
-			return (intPtr == 0) ? null : new IMainMenuPermit(intPtr);
+			IntPtr pointer = *(IntPtr*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuPermit));
+			return (pointer == 0) ? null : new IMainMenuPermit(pointer);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuPermit)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr objectPointer = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(objectPointer, (IntPtr)((byte*)objectPointer + (int)IL2CPP.il2cpp_field_get_offset(ProhibitOpenMainMenu.NativeFieldInfoPtr__mainMenuPermit)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 
