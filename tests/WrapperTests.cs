@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests;
 
-public class JobTests
+public class WrapperTests
 {
 	private static IntPtr GameClass(string name) => IL2CPP.GetIl2CppClass("ST.MainMenu.MainAndInstallers.dll", "ST.MainMenu.MainAndInstallers", name);
 
